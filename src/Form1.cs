@@ -1116,7 +1116,7 @@ namespace CylaTec
 				return;
 			}
 			// AppActivate only asks the window manager: where the client's window is one of this process, wait for the focus
-			for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Any(form => form.Text == "Ultima Online" && form != ActiveForm); i++)
+			for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Any(form => form.Text == "Ultima Online" && !form.ContainsFocus); i++)
 			{
 				Application.DoEvents();
 				System.Threading.Thread.Sleep(10);

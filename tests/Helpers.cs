@@ -58,13 +58,13 @@ static class Helpers
 	public static IEnumerable<Control> Descendants(Control parent) => parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
 
 	// A window titled like the game client, whose text box takes what is typed
-	public static TextBox Client()
+	public static Form Client()
 	{
 		Form client = new Form { Text = "Ultima Online" };
 		TextBox box = new TextBox { Multiline = true, Dock = DockStyle.Fill };
 		client.Controls.Add(box);
 		client.Show();
 		Pump();
-		return box;
+		return client;
 	}
 }
