@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using static CylaTec.Form1;
 
 namespace CylaTec
 {
@@ -353,10 +354,8 @@ namespace CylaTec
             Text = "Advanced Settings";
             ClientSize = new Size(440, 400);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            ShowInTaskbar = false;
             Load += AdvancedSettingsDialog_Load;
-            _TabControl1 = Form1.Put(this, new TabControl(), 6, 6, 428, 352);
+            _TabControl1 = Put(this, new TabControl(), 6, 6, 428, 352);
             _GeneralPrefTab = Page("General");
             _FontsTab = Page("Fonts");
             _ColorsTab = Page("Colors");
@@ -364,16 +363,16 @@ namespace CylaTec
             _QuickCommandsTab = Page("Quick Commands");
             _UpdatesTab = Page("Updates");
             _StartupTab = Page("Startup");
-            _TableLayoutPanel1 = Form1.Put(this, new TableLayoutPanel { ColumnCount = 2 }, 276, 364, 158, 30);
-            _OK_Button = Form1.Put(_TableLayoutPanel1, new Button { DialogResult = DialogResult.OK }, 0, 0, 0, 0, "OK");
-            _Cancel_Button = Form1.Put(_TableLayoutPanel1, new Button { DialogResult = DialogResult.Cancel }, 0, 0, 0, 0, "Cancel");
+            _TableLayoutPanel1 = Put(this, new TableLayoutPanel { ColumnCount = 2 }, 276, 364, 158, 30);
+            _OK_Button = Put(_TableLayoutPanel1, new Button { DialogResult = DialogResult.OK }, 0, 0, 0, 0, "OK");
+            _Cancel_Button = Put(_TableLayoutPanel1, new Button { DialogResult = DialogResult.Cancel }, 0, 0, 0, 0, "Cancel");
             _OK_Button.Click += OK_Button_Click;
             AcceptButton = _OK_Button;
             CancelButton = _Cancel_Button;
             _SystrayIconGroup = Group(_GeneralPrefTab, 6, 6, 200, 100, "System tray");
             _ShowInSystray = Opt(_SystrayIconGroup, new CheckBox { Checked = true }, "ShowInSystray", "Show in system tray", 6, 18, 186);
             _SystrayIconSelector = Opt(_SystrayIconGroup, new TrackBar { Maximum = 4 }, "SystrayIconSelector", null, 6, 44, 130);
-            _SystrayIconPreview = Form1.Put(_SystrayIconGroup, new PictureBox(), 150, 44, 40, 40);
+            _SystrayIconPreview = Put(_SystrayIconGroup, new PictureBox(), 150, 44, 40, 40);
             _GroupBox16 = Group(_GeneralPrefTab, 212, 6, 200, 100, "Taskbar");
             _ShowOnTaskbar = Opt(_GroupBox16, new CheckBox { Checked = true }, "ShowOnTaskbar", "Show on taskbar", 6, 18, 186);
             _ShowOnTaskbarAlways = Opt(_GroupBox16, new RadioButton { Checked = true }, "ShowOnTaskbarAlways", "Always", 20, 42, 170);
@@ -383,27 +382,27 @@ namespace CylaTec
             _BalloonStyleTooltip = Opt(_GroupBox18, new RadioButton(), "BalloonStyleTooltip", "Balloon", 20, 42, 170);
             _StandardStyleToolTip = Opt(_GroupBox18, new RadioButton { Checked = true }, "StandardStyleToolTip", "Standard", 20, 66, 170);
             _GroupBox1 = Group(_GeneralPrefTab, 212, 112, 200, 134, "Other");
-            _AlwaysOnTopChk = Opt(_GroupBox1, new CheckBox(), "AlwaysOnTopChk", "Always on top", 6, 18, 186);
-            _AutoComplete = Opt(_GroupBox1, new CheckBox(), "AutoComplete", "Complete names in searches", 6, 40, 186);
-            _AnimateNPCs = Opt(_GroupBox1, new CheckBox { Checked = true }, "AnimateNPCs", "Animate NPC previews", 6, 62, 186);
-            _TrackLocation = Opt(_GroupBox1, new CheckBox(), "TrackLocation", "Track the mouse on the map", 6, 84, 186);
-            _RetainInputChk = Opt(_GroupBox1, new CheckBox(), "RetainInputChk", "Remember command answers", 6, 106, 186);
+            _AlwaysOnTopChk = Slot(_GroupBox1, new CheckBox(), "AlwaysOnTopChk", "Always on top", 186);
+            _AutoComplete = Slot(_GroupBox1, new CheckBox(), "AutoComplete", "Complete names in searches", 186);
+            _AnimateNPCs = Slot(_GroupBox1, new CheckBox { Checked = true }, "AnimateNPCs", "Animate NPC previews", 186);
+            _TrackLocation = Slot(_GroupBox1, new CheckBox(), "TrackLocation", "Track the mouse on the map", 186);
+            _RetainInputChk = Slot(_GroupBox1, new CheckBox(), "RetainInputChk", "Remember command answers", 186);
             _GroupBox9 = Group(_FontsTab, 6, 6, 410, 46, "");
-            _Label9 = Form1.Put(_GroupBox9, new Label(), 6, 21, 60, 20, "Area");
-            _FontAreaToModify = Form1.Put(_GroupBox9, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 70, 18, 150, 20);
+            _Label9 = Put(_GroupBox9, new Label(), 6, 21, 60, 20, "Area");
+            _FontAreaToModify = Put(_GroupBox9, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 70, 18, 150, 20);
             _GroupBox8 = Group(_FontsTab, 6, 56, 170, 200, "Font");
-            _FontBox = Form1.Put(_GroupBox8, new TextBox(), 6, 18, 158, 20, "");
-            _FontList = Form1.Put(_GroupBox8, new ListBox { Tag = _FontBox }, 6, 40, 158, 150);
+            _FontBox = Put(_GroupBox8, new TextBox(), 6, 18, 158, 20, "");
+            _FontList = Put(_GroupBox8, new ListBox { Tag = _FontBox }, 6, 40, 158, 150);
             _GroupBox7 = Group(_FontsTab, 182, 56, 120, 200, "Style");
-            _FontStyleBox = Form1.Put(_GroupBox7, new TextBox(), 6, 18, 108, 20, "");
-            _FontStyleList = Form1.Put(_GroupBox7, new ListBox { Tag = _FontStyleBox }, 6, 40, 108, 90);
-            _UnderlineCheck = Form1.Put(_GroupBox7, new CheckBox(), 6, 136, 108, 20, "Underline");
-            _StrikeoutCheck = Form1.Put(_GroupBox7, new CheckBox(), 6, 158, 108, 20, "Strikeout");
+            _FontStyleBox = Put(_GroupBox7, new TextBox(), 6, 18, 108, 20, "");
+            _FontStyleList = Put(_GroupBox7, new ListBox { Tag = _FontStyleBox }, 6, 40, 108, 90);
+            _UnderlineCheck = Put(_GroupBox7, new CheckBox(), 6, 136, 108, 20, "Underline");
+            _StrikeoutCheck = Put(_GroupBox7, new CheckBox(), 6, 158, 108, 20, "Strikeout");
             _GroupBox6 = Group(_FontsTab, 308, 56, 108, 200, "Size");
-            _FontSizeBox = Form1.Put(_GroupBox6, new TextBox(), 6, 18, 96, 20, "");
-            _FontSizeList = Form1.Put(_GroupBox6, new ListBox { Tag = _FontSizeBox }, 6, 40, 96, 150);
+            _FontSizeBox = Put(_GroupBox6, new TextBox(), 6, 18, 96, 20, "");
+            _FontSizeList = Put(_GroupBox6, new ListBox { Tag = _FontSizeBox }, 6, 40, 96, 150);
             _GroupBox5 = Group(_FontsTab, 6, 260, 410, 60, "Preview");
-            _FontPreview = Form1.Put(_GroupBox5, new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter }, 0, 0, 0, 0, "AaBbYyZz 0123");
+            _FontPreview = Put(_GroupBox5, new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter }, 0, 0, 0, 0, "AaBbYyZz 0123");
             _FontAreaToModify.Items.AddRange(new object[] { "Buttons", "Lists", "Tabs" });
             _FontList.Items.AddRange(FontFamily.Families.Select(family => (object)family.Name).ToArray());
             _FontStyleList.Items.AddRange(new object[] { "Regular", "Bold", "Italic", "Bold Italic" });
@@ -418,44 +417,44 @@ namespace CylaTec
             _UnderlineCheck.CheckedChanged += Font_Changed;
             _StrikeoutCheck.CheckedChanged += Font_Changed;
             _GroupBox12 = Group(_ColorsTab, 6, 6, 410, 46, "");
-            _Label11 = Form1.Put(_GroupBox12, new Label(), 6, 21, 60, 20, "Area");
-            _ColorAreaToModify = Form1.Put(_GroupBox12, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 70, 18, 150, 20);
+            _Label11 = Put(_GroupBox12, new Label(), 6, 21, 60, 20, "Area");
+            _ColorAreaToModify = Put(_GroupBox12, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 70, 18, 150, 20);
             _ColorAreaToModify.Items.AddRange(new object[] { "Buttons", "Lists", "Tabs" });
             _ColorAreaToModify.SelectedIndexChanged += ColorArea_Changed;
             _GroupBox10 = Group(_ColorsTab, 6, 56, 200, 200, "Text");
             _GroupBox11 = Group(_ColorsTab, 212, 56, 200, 200, "Background");
             Panel[] foreground = {
-                _FGColor1 = Swatch(), _FGColor2 = Swatch(), _FGColor3 = Swatch(), _FGColor4 = Swatch(), _FGColor5 = Swatch(), _FGColor6 = Swatch(), _FGColor7 = Swatch(), _FGColor8 = Swatch(),
-                _FGColor9 = Swatch(), _FGColor10 = Swatch(), _FGColor11 = Swatch(), _FGColor12 = Swatch(), _FGColor13 = Swatch(), _FGColor14 = Swatch(), _FGColor15 = Swatch(), _FGColor16 = Swatch(),
-                _FGColor17 = Swatch(), _FGColor18 = Swatch(), _FGColor19 = Swatch(), _FGColor20 = Swatch(), _FGColor21 = Swatch(), _FGColor22 = Swatch(), _FGColor23 = Swatch(), _FGColor24 = Swatch(),
-                _FGColor25 = Swatch(), _FGColor26 = Swatch(), _FGColor27 = Swatch(), _FGColor28 = Swatch(), _FGColor29 = Swatch(), _FGColor30 = Swatch(), _FGColor31 = Swatch(), _FGColor32 = Swatch(),
-                _FGColor33 = Swatch(), _FGColor34 = Swatch(), _FGColor35 = Swatch(), _FGColor36 = Swatch(), _FGColor37 = Swatch(), _FGColor38 = Swatch(), _FGColor39 = Swatch(), _FGColor40 = Swatch(),
-                _FGColor41 = Swatch(), _FGColor42 = Swatch(), _FGColor43 = Swatch(), _FGColor44 = Swatch(), _FGColor45 = Swatch(), _FGColor46 = Swatch(), _FGColor47 = Swatch(), _FGColor48 = Swatch() };
+                _FGColor1 = new(), _FGColor2 = new(), _FGColor3 = new(), _FGColor4 = new(), _FGColor5 = new(), _FGColor6 = new(), _FGColor7 = new(), _FGColor8 = new(),
+                _FGColor9 = new(), _FGColor10 = new(), _FGColor11 = new(), _FGColor12 = new(), _FGColor13 = new(), _FGColor14 = new(), _FGColor15 = new(), _FGColor16 = new(),
+                _FGColor17 = new(), _FGColor18 = new(), _FGColor19 = new(), _FGColor20 = new(), _FGColor21 = new(), _FGColor22 = new(), _FGColor23 = new(), _FGColor24 = new(),
+                _FGColor25 = new(), _FGColor26 = new(), _FGColor27 = new(), _FGColor28 = new(), _FGColor29 = new(), _FGColor30 = new(), _FGColor31 = new(), _FGColor32 = new(),
+                _FGColor33 = new(), _FGColor34 = new(), _FGColor35 = new(), _FGColor36 = new(), _FGColor37 = new(), _FGColor38 = new(), _FGColor39 = new(), _FGColor40 = new(),
+                _FGColor41 = new(), _FGColor42 = new(), _FGColor43 = new(), _FGColor44 = new(), _FGColor45 = new(), _FGColor46 = new(), _FGColor47 = new(), _FGColor48 = new() };
             Panel[] background = {
-                _Panel49 = Swatch(), _Panel52 = Swatch(), _Panel55 = Swatch(), _Panel56 = Swatch(), _Panel58 = Swatch(), _Panel65 = Swatch(), _Panel66 = Swatch(), _Panel67 = Swatch(),
-                _Panel68 = Swatch(), _Panel69 = Swatch(), _Panel71 = Swatch(), _Panel72 = Swatch(), _Panel74 = Swatch(), _Panel77 = Swatch(), _Panel79 = Swatch(), _Panel80 = Swatch(),
-                _Panel81 = Swatch(), _Panel82 = Swatch(), _Panel83 = Swatch(), _Panel84 = Swatch(), _Panel85 = Swatch(), _Panel86 = Swatch(), _Panel87 = Swatch(), _Panel88 = Swatch(),
-                _Panel89 = Swatch(), _Panel90 = Swatch(), _Panel91 = Swatch(), _Panel92 = Swatch(), _Panel93 = Swatch(), _Panel94 = Swatch(), _Panel95 = Swatch(), _Panel96 = Swatch(),
-                _Panel97 = Swatch(), _Panel98 = Swatch(), _Panel99 = Swatch(), _Panel100 = Swatch(), _Panel101 = Swatch(), _Panel102 = Swatch(), _Panel103 = Swatch(), _Panel104 = Swatch(),
-                _Panel105 = Swatch(), _Panel106 = Swatch(), _Panel107 = Swatch(), _Panel108 = Swatch(), _Panel109 = Swatch(), _Panel110 = Swatch(), _Panel111 = Swatch(), _Panel112 = Swatch() };
+                _Panel49 = new(), _Panel52 = new(), _Panel55 = new(), _Panel56 = new(), _Panel58 = new(), _Panel65 = new(), _Panel66 = new(), _Panel67 = new(),
+                _Panel68 = new(), _Panel69 = new(), _Panel71 = new(), _Panel72 = new(), _Panel74 = new(), _Panel77 = new(), _Panel79 = new(), _Panel80 = new(),
+                _Panel81 = new(), _Panel82 = new(), _Panel83 = new(), _Panel84 = new(), _Panel85 = new(), _Panel86 = new(), _Panel87 = new(), _Panel88 = new(),
+                _Panel89 = new(), _Panel90 = new(), _Panel91 = new(), _Panel92 = new(), _Panel93 = new(), _Panel94 = new(), _Panel95 = new(), _Panel96 = new(),
+                _Panel97 = new(), _Panel98 = new(), _Panel99 = new(), _Panel100 = new(), _Panel101 = new(), _Panel102 = new(), _Panel103 = new(), _Panel104 = new(),
+                _Panel105 = new(), _Panel106 = new(), _Panel107 = new(), _Panel108 = new(), _Panel109 = new(), _Panel110 = new(), _Panel111 = new(), _Panel112 = new() };
             for (int i = 0; i < 48; i++)
             {
                 Color color = Color.FromArgb(i % 4 * 85, i / 4 % 4 * 85, i / 16 * 127);
                 Swatch(_GroupBox10, foreground[i], 6 + i % 8 * 23, 18 + i / 8 * 23, color);
                 Swatch(_GroupBox11, background[i], 6 + i % 8 * 23, 18 + i / 8 * 23, color);
             }
-            _Label12 = Form1.Put(_GroupBox10, new Label(), 6, 162, 50, 20, "Custom");
+            _Label12 = Put(_GroupBox10, new Label(), 6, 162, 50, 20, "Custom");
             _CustomFGColor = Swatch(_GroupBox10, new Panel(), 60, 158, Color.White);
-            _DefineFGColor = Form1.Put(_GroupBox10, new Button(), 86, 156, 100, 24, "Define...");
-            _Label13 = Form1.Put(_GroupBox10, new Label(), 6, 182, 188, 16, "Click a colour to use it");
-            _Label16 = Form1.Put(_GroupBox11, new Label(), 6, 162, 50, 20, "Custom");
+            _DefineFGColor = Put(_GroupBox10, new Button(), 86, 156, 100, 24, "Define...");
+            _Label13 = Put(_GroupBox10, new Label(), 6, 182, 188, 16, "Click one to use it");
+            _Label16 = Put(_GroupBox11, new Label(), 6, 162, 50, 20, "Custom");
             _CustomBGColor = Swatch(_GroupBox11, new Panel(), 60, 158, Color.White);
-            _DefineBGColor = Form1.Put(_GroupBox11, new Button(), 86, 156, 100, 24, "Define...");
-            _Label17 = Form1.Put(_GroupBox11, new Label(), 6, 182, 188, 16, "Click a colour to use it");
+            _DefineBGColor = Put(_GroupBox11, new Button(), 86, 156, 100, 24, "Define...");
+            _Label17 = Put(_GroupBox11, new Label(), 6, 182, 188, 16, "Click one to use it");
             _DefineFGColor.Click += DefineColor_Click;
             _DefineBGColor.Click += DefineColor_Click;
             _GroupBox14 = Group(_ColorsTab, 6, 260, 410, 60, "Preview");
-            _ColorPreview = Form1.Put(_GroupBox14, new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter }, 0, 0, 0, 0, "Sample text");
+            _ColorPreview = Put(_GroupBox14, new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter }, 0, 0, 0, 0, "Sample text");
             _OpacityGroup = Group(_OpacityTab, 6, 6, 410, 80, "Opacity");
             _GroupBox3 = Group(_OpacityGroup, 6, 18, 398, 52, "Mode");
             _OpacityDisabled = Slot(_GroupBox3, new RadioButton { Checked = true }, "OpacityDisabled", "Disabled");
@@ -463,24 +462,24 @@ namespace CylaTec
             _OpacityOnHover = Slot(_GroupBox3, new RadioButton(), "OpacityOnHover", "On hover");
             _OpacityOnFocus = Slot(_GroupBox3, new RadioButton(), "OpacityOnFocus", "On focus");
             _OpacityLevelGroup = Group(_OpacityTab, 6, 90, 410, 70, "Level");
-            _OpacitySelectedLevel = Form1.Put(_OpacityLevelGroup, new Label(), 354, 20, 50, 20, "");
+            _OpacitySelectedLevel = Put(_OpacityLevelGroup, new Label(), 354, 20, 50, 20, "");
             _OpacityLevel = Opt(_OpacityLevelGroup, new TrackBar { Minimum = 10, Maximum = 100, Value = 100, TickFrequency = 10 }, "OpacityLevel", null, 50, 18, 300);
-            _Label1 = Form1.Put(_OpacityLevelGroup, new Label(), 6, 24, 40, 20, "10%");
-            _Label2 = Form1.Put(_OpacityLevelGroup, new Label(), 354, 44, 50, 20, "100%");
+            _Label1 = Put(_OpacityLevelGroup, new Label(), 6, 24, 40, 20, "10%");
+            _Label2 = Put(_OpacityLevelGroup, new Label(), 354, 44, 50, 20, "100%");
             _AutoOpaqueGroup = Group(_OpacityTab, 6, 164, 410, 110, "Fading");
-            _Label8 = Form1.Put(_AutoOpaqueGroup, new Label(), 6, 18, 398, 20, "How long On hover and On focus take to fade");
-            _Label4 = Form1.Put(_AutoOpaqueGroup, new Label(), 6, 46, 60, 20, "Fade in");
+            _Label8 = Put(_AutoOpaqueGroup, new Label(), 6, 18, 398, 20, "Fade times for On hover and On focus");
+            _Label4 = Put(_AutoOpaqueGroup, new Label(), 6, 46, 60, 20, "Fade in");
             _OpacityFadeInTimer = Opt(_AutoOpaqueGroup, new TrackBar { Maximum = 20, Value = 5 }, "OpacityFadeInTimer", null, 70, 40, 270);
-            _FadeInTime = Form1.Put(_AutoOpaqueGroup, new Label(), 344, 46, 60, 20, "");
-            _Label5 = Form1.Put(_AutoOpaqueGroup, new Label(), 6, 80, 60, 20, "Fade out");
+            _FadeInTime = Put(_AutoOpaqueGroup, new Label(), 344, 46, 60, 20, "");
+            _Label5 = Put(_AutoOpaqueGroup, new Label(), 6, 80, 60, 20, "Fade out");
             _OpacityFadeOutTimer = Opt(_AutoOpaqueGroup, new TrackBar { Maximum = 20, Value = 5 }, "OpacityFadeOutTimer", null, 70, 74, 270);
-            _FadeOutTime = Form1.Put(_AutoOpaqueGroup, new Label(), 344, 80, 60, 20, "");
+            _FadeOutTime = Put(_AutoOpaqueGroup, new Label(), 344, 80, 60, 20, "");
             foreach (TrackBar track in new[] { _SystrayIconSelector, _OpacityLevel, _OpacityFadeInTimer, _OpacityFadeOutTimer })
                 track.ValueChanged += Display_Changed;
             _EnableTooltips.CheckedChanged += Display_Changed;
             _BalloonStyleTooltip.CheckedChanged += Display_Changed;
             _QuickCommandsGroup = Group(_QuickCommandsTab, 6, 6, 410, 304, "Quick commands");
-            _Label18 = Form1.Put(_QuickCommandsGroup, new Label(), 6, 18, 398, 16, "Shown in the tray icon's Commands menu");
+            _Label18 = Put(_QuickCommandsGroup, new Label(), 6, 18, 398, 16, "Shown in the tray icon's Commands menu");
             _TravelCommandsGroup = Group(_QuickCommandsGroup, 6, 38, 196, 112, "Travel");
             _QC_Goto = QC(_TravelCommandsGroup, "QC_Goto", "Goto");
             _QC_Tele = QC(_TravelCommandsGroup, "QC_Tele", "Tele");
@@ -514,29 +513,29 @@ namespace CylaTec
             _QC_MyForm = QC(_MiscCommandsGroup, "QC_MyForm", "My Form");
             _QC_SaveShard = QC(_MiscCommandsGroup, "QC_SaveShard", "Save Shard");
             _QC_HelpQueue = QC(_MiscCommandsGroup, "QC_HelpQueue", "Help Queue");
-            _QC_CommonBuilder = Form1.Put(_QuickCommandsGroup, new Button(), 6, 272, 130, 24, "Common Builder");
-            _QC_CommonSeer = Form1.Put(_QuickCommandsGroup, new Button(), 142, 272, 130, 24, "Common Seer");
+            _QC_CommonBuilder = Put(_QuickCommandsGroup, new Button(), 6, 272, 130, 24, "Common Builder");
+            _QC_CommonSeer = Put(_QuickCommandsGroup, new Button(), 142, 272, 130, 24, "Common Seer");
             _QC_CommonBuilder.Click += QuickPreset_Click;
             _QC_CommonSeer.Click += QuickPreset_Click;
             _ToolTip.SetToolTip(_QC_CommonBuilder, "Check the commands a builder uses");
             _ToolTip.SetToolTip(_QC_CommonSeer, "Check the commands a seer uses");
             _GroupBox24 = Group(_UpdatesTab, 6, 6, 410, 112, "Automatic updates");
             _AutoUpdates = Opt(_GroupBox24, new CheckBox(), "AutoUpdates", "Update at start", 6, 18, 200);
-            _Label19 = Form1.Put(_GroupBox24, new Label(), 6, 44, 90, 20, "How often");
+            _Label19 = Put(_GroupBox24, new Label(), 6, 44, 90, 20, "How often");
             _AutoUpdateEveryTime = Opt(_GroupBox24, new RadioButton(), "AutoUpdateEveryTime", "Every start", 100, 42, 140);
             _AutoUpdateOnceDay = Opt(_GroupBox24, new RadioButton(), "AutoUpdateOnceDay", "Once a day", 100, 64, 140);
             _AutoUpdateOnceWeek = Opt(_GroupBox24, new RadioButton { Checked = true }, "AutoUpdateOnceWeek", "Once a week", 100, 86, 140);
-            _Label20 = Form1.Put(_GroupBox24, new Label(), 246, 42, 158, 60, "The source is UpdateSource in Settings.ini");
+            _Label20 = Put(_GroupBox24, new Label(), 246, 42, 158, 60, "Source: UpdateSource in Settings.ini");
             _FilesToUpdateGroup = Group(_UpdatesTab, 6, 122, 410, 70, "Files to update");
             _AutoUpdateTravelList = Slot(_FilesToUpdateGroup, new CheckBox(), "AutoUpdateTravelList", "Travel list", 130);
             _AutoUpdateNPCList = Slot(_FilesToUpdateGroup, new CheckBox(), "AutoUpdateNPCList", "NPC list", 130);
             _AutoUpdateItemList = Slot(_FilesToUpdateGroup, new CheckBox(), "AutoUpdateItemList", "Item list", 130);
             _AutoUpdateBuildList = Slot(_FilesToUpdateGroup, new CheckBox(), "AutoUpdateBuildList", "Build list", 130);
             _AutoUpdateCore = Slot(_FilesToUpdateGroup, new CheckBox(), "AutoUpdateCore", "Program", 130);
-            _CheckUpdate = Form1.Put(_UpdatesTab, new Button(), 6, 198, 100, 24, "Check Now");
+            _CheckUpdate = Put(_UpdatesTab, new Button(), 6, 198, 100, 24, "Check Now");
             _CheckUpdate.Click += CheckUpdate_Click;
             _GroupBox17 = Group(_StartupTab, 6, 6, 410, 50, "");
-            _Label14 = Form1.Put(_GroupBox17, new Label(), 6, 21, 80, 20, "Open on tab");
+            _Label14 = Put(_GroupBox17, new Label(), 6, 21, 80, 20, "Open on tab");
             _StartupTabList = Opt(_GroupBox17, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "StartupTabList", null, 90, 18, 150);
             _StartupTabList.Items.AddRange(new object[] { "Admin", "Build", "Items", "Item Tweak", "NPC", "NPC Tweak", "GM", "Travel", "Tools", "Settings" });
             _StartupTabList.SelectedIndex = 0;
@@ -547,33 +546,31 @@ namespace CylaTec
             _AutoLaunchPatchClient = Opt(_GroupBox13, new RadioButton(), "AutoLaunchPatchClient", "Update, then the client", 20, 64, 200);
         }
 
-        private static GroupBox Group(Control parent, int x, int y, int width, int height, string text) => Form1.Put(parent, new GroupBox(), x, y, width, height, text);
+        private static GroupBox Group(Control parent, int x, int y, int width, int height, string text) => Put(parent, new GroupBox(), x, y, width, height, text);
 
         // A control saved under its own name
         private static T Opt<T>(Control parent, T control, string name, string text, int x, int y, int width) where T : Control
         {
             control.Name = name;
-            return Form1.Put(parent, control, x, y, width, 20, text);
+            return Put(parent, control, x, y, width, 20, text);
         }
 
         private static T Slot<T>(Control parent, T control, string name, string text, int width = 92) where T : Control
         {
             control.Name = name;
-            return Form1.Grid(parent, control, text, width, 20);
+            return Grid(parent, control, text, width, 20);
         }
 
-        private TabPage Page(string text) => Form1.Put(_TabControl1, new TabPage(), 0, 0, 420, 326, text);
+        private TabPage Page(string text) => Put(_TabControl1, new TabPage(), 0, 0, 420, 326, text);
 
         private static CheckBox QC(GroupBox group, string name, string text) => Slot(group, new CheckBox { Checked = true }, name, text);
-
-        private static Panel Swatch() => new Panel();
 
         private Panel Swatch(GroupBox group, Panel swatch, int x, int y, Color color)
         {
             swatch.BackColor = color;
             swatch.BorderStyle = BorderStyle.FixedSingle;
             swatch.Click += Swatch_Click;
-            return Form1.Put(group, swatch, x, y, 20, 20);
+            return Put(group, swatch, x, y, 20, 20);
         }
 
         #region "Handlers"
@@ -642,7 +639,7 @@ namespace CylaTec
             _OpacitySelectedLevel.Text = _OpacityLevel.Value + "%";
             _FadeInTime.Text = (_OpacityFadeInTimer.Value / 10.0).ToString("0.0") + " s";
             _FadeOutTime.Text = (_OpacityFadeOutTimer.Value / 10.0).ToString("0.0") + " s";
-            _SystrayIconPreview.Image = Form1.TrayIcons[_SystrayIconSelector.Value].ToBitmap();
+            _SystrayIconPreview.Image = TrayIcons[_SystrayIconSelector.Value].ToBitmap();
             _ToolTip.Active = _EnableTooltips.Checked;
             _ToolTip.IsBalloon = _BalloonStyleTooltip.Checked;
         }
@@ -655,12 +652,12 @@ namespace CylaTec
                     box.Checked = set.Contains(" " + box.Name.Substring(3) + " ");
         }
 
-        private void CheckUpdate_Click(object sender, EventArgs e) => Settings.RunPatcher(Form1.PatchFiles(key => ((CheckBox)_FilesToUpdateGroup.Controls[key]).Checked), false);
+        private void CheckUpdate_Click(object sender, EventArgs e) => Settings.RunPatcher(PatchFiles(key => ((CheckBox)_FilesToUpdateGroup.Controls[key]).Checked), false);
 
         private void FontArea_Changed(object sender, EventArgs e)
         {
             string saved;
-            Font font = Look.TryGetValue(_FontAreaToModify.Text + "Font", out saved) ? (Font)Form1.FontText.ConvertFromInvariantString(saved) : DefaultFont;
+            Font font = Look.TryGetValue(_FontAreaToModify.Text + "Font", out saved) ? (Font)FontText.ConvertFromInvariantString(saved) : DefaultFont;
             Loading = true;
             _FontBox.Text = font.Name;
             _FontStyleBox.Text = font.Bold && font.Italic ? "Bold Italic" : font.Bold ? "Bold" : font.Italic ? "Italic" : "Regular";
@@ -692,7 +689,7 @@ namespace CylaTec
             FontStyle style = (_FontStyleBox.Text.Contains("Bold") ? FontStyle.Bold : 0) | (_FontStyleBox.Text.Contains("Italic") ? FontStyle.Italic : 0) | (_UnderlineCheck.Checked ? FontStyle.Underline : 0) | (_StrikeoutCheck.Checked ? FontStyle.Strikeout : 0);
             _FontPreview.Font = new Font(_FontBox.Text, size, style);
             if (!Loading)
-                Look[_FontAreaToModify.Text + "Font"] = Form1.FontText.ConvertToInvariantString(_FontPreview.Font);
+                Look[_FontAreaToModify.Text + "Font"] = FontText.ConvertToInvariantString(_FontPreview.Font);
         }
 
         private void ColorArea_Changed(object sender, EventArgs e)

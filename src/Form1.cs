@@ -539,7 +539,7 @@ namespace CylaTec
 			_LockDownBtn = Cmd(_GroupBox11, "Lock Down", ".lockdown");
 			_ReleaseItemBtn = Cmd(_GroupBox11, "Release", ".release");
 			_LockRadiusBtn = Btn(_GroupBox11, "Lock Radius", LockRadiusBtn_Click, ".lockradius");
-			_NumericUpDown3 = Num(_GroupBox11, 112, 100, 1, 50, 5, "Radius");
+			_NumericUpDown3 = Num(_GroupBox11, 112, 100, 1, 50, 5);
 			_GroupBox12 = Group(_ItemTweakTab, 232, 6, 220, 103, "Copy and move");
 			_CopyItemsBtn = Cmd(_GroupBox12, "Copy Items", ".copyitems");
 			_PasteItemsBtn = Cmd(_GroupBox12, "Paste Items", ".pasteitems");
@@ -568,8 +568,8 @@ namespace CylaTec
 			_NudgeWestBtn = Btn(_GroupBox10, "West", Nudge_Click, ".nudge");
 			_NudgeUpBtn = Btn(_GroupBox10, "Up", Nudge_Click, ".nudge");
 			_NudgeDownBtn = Btn(_GroupBox10, "Down", Nudge_Click, ".nudge");
-			_NudgeVal = Num(_GroupBox10, 6, 74, 1, 100, 1, "Tiles");
-			_HeightVal = Num(_GroupBox10, 112, 74, 1, 127, 1, "Height");
+			_NudgeVal = Num(_GroupBox10, 6, 74, 1, 100, 1);
+			_HeightVal = Num(_GroupBox10, 112, 74, 1, 127, 1);
 			_MultipleNudgeChk = Put(_GroupBox10, new CheckBox(), 218, 74, 100, 20, "Multiple");
 			_CopyNudgeChk = Put(_GroupBox10, new CheckBox(), 324, 74, 100, 20, "Copy");
 			_SplitContainer4 = Split(_NPCTab, 6, 6, 300, 362, out _NPCCategoryList, out _NPCList, _Collapse_ExpandMenu3);
@@ -630,11 +630,11 @@ namespace CylaTec
 			_MakeTeleBtn = Cmd(_GroupBox15, "Make Tele", ".maketele");
 			_AddGoBtn = Cmd(_GroupBox15, "Add Go", ".addgo|Location name");
 			_GroupBox17 = Group(_TravelTab, 312, 6, 270, 210, "Map");
-			_PictureBox3 = Put(_GroupBox17, new PictureBox { SizeMode = PictureBoxSizeMode.StretchImage, BorderStyle = BorderStyle.FixedSingle, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right }, 6, 18, 256, 160);
-			_ZoomInMapBtn = Put(_GroupBox17, new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Left }, 6, 182, 30, 24, "+");
-			_ZoomOutMapBtn = Put(_GroupBox17, new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Left }, 40, 182, 30, 24, "-");
-			_ExpandMapBtn = Put(_GroupBox17, new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Left }, 74, 182, 60, 24, "Expand");
-			_TravelCoordsText = Put(_GroupBox17, new Label { Anchor = AnchorStyles.Bottom | AnchorStyles.Left }, 140, 186, 124, 20, "");
+			_ZoomInMapBtn = Put(_GroupBox17, new Button(), 6, 18, 30, 24, "+");
+			_ZoomOutMapBtn = Put(_GroupBox17, new Button(), 40, 18, 30, 24, "-");
+			_ExpandMapBtn = Put(_GroupBox17, new Button(), 74, 18, 60, 24, "Expand");
+			_TravelCoordsText = Put(_GroupBox17, new Label(), 140, 22, 124, 20, "");
+			_PictureBox3 = Put(_GroupBox17, new PictureBox { SizeMode = PictureBoxSizeMode.StretchImage, BorderStyle = BorderStyle.FixedSingle, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right }, 6, 46, 256, 160);
 			_PictureBox3.MouseMove += PictureBox3_MouseMove;
 			_ZoomInMapBtn.Click += Zoom_Click;
 			_ZoomOutMapBtn.Click += Zoom_Click;
@@ -717,7 +717,7 @@ namespace CylaTec
 			_HelpToolStripMenuItem = Item(_MainMenu_ContextMenu.Items, "Help");
 			_ContentsToolStripMenuItem = Item(_HelpToolStripMenuItem.DropDownItems, "Contents", Contents_Click);
 			_NotifyIcon_ContextMenu = new ContextMenuStrip(components);
-			_NotifyIcon = new NotifyIcon(components) { Text = Text, Icon = SystemIcons.Application, ContextMenuStrip = _NotifyIcon_ContextMenu };
+			_NotifyIcon = new NotifyIcon(components) { Text = Text, ContextMenuStrip = _NotifyIcon_ContextMenu };
 			_NotifyIcon.DoubleClick += Restore_Click;
 			_RestoreMenuItem = Item(_NotifyIcon_ContextMenu.Items, "Restore", Restore_Click);
 			_ToolStripSeparator1 = Sep(_NotifyIcon_ContextMenu.Items);
@@ -928,12 +928,7 @@ namespace CylaTec
 
 		private Button Cmd(Control parent, string text, string tag) => Btn(parent, text, Command_Click, tag);
 
-		private NumericUpDown Num(Control parent, int x, int y, int minimum, int maximum, int value, string tip)
-		{
-			NumericUpDown box = Put(parent, new NumericUpDown { Minimum = minimum, Maximum = maximum, Value = value }, x, y, 100, 20);
-			_ToolTip.SetToolTip(box, tip);
-			return box;
-		}
+		private static NumericUpDown Num(Control parent, int x, int y, int minimum, int maximum, int value) => Put(parent, new NumericUpDown { Minimum = minimum, Maximum = maximum, Value = value }, x, y, 100, 20);
 
 		private SplitContainer Split(Control parent, int x, int y, int width, int height, out TreeView categories, out TreeView entries, ContextMenuStrip menu)
 		{
@@ -975,8 +970,7 @@ namespace CylaTec
 		internal static ToolStripMenuItem Item(ToolStripItemCollection items, string text, EventHandler click = null)
 		{
 			ToolStripMenuItem item = Add(items, new ToolStripMenuItem(text));
-			if (click != null)
-				item.Click += click;
+			item.Click += click;
 			return item;
 		}
 
@@ -1053,9 +1047,7 @@ namespace CylaTec
 				Launch("NSLocation", _NSLocationTextBox.Text);
 		}
 
-		/// <summary>
-		/// Applies what the Advanced Settings dialog saved: at start and after its OK.
-		/// </summary>
+		// Applies what the Advanced Settings dialog saved: at start and after its OK.
 		public void ApplySettings()
 		{
 			_NotifyIcon.Icon = TrayIcons[int.Parse(Setting("SystrayIconSelector", "0"))];
@@ -1065,8 +1057,7 @@ namespace CylaTec
 			_ToolTip.Active = Flag("EnableTooltips", true);
 			_ToolTip.IsBalloon = Flag("BalloonStyleTooltip");
 			foreach (ToolStripItem item in _CommandsMenuItem.DropDownItems)
-				if (item is ToolStripMenuItem)
-					item.Available = Flag(item.Name, true);
+				item.Available = Flag(item.Name, true);
 			ApplyLook(this);
 			SetAutoComplete();
 			_OpacityTimer.Start();
@@ -1078,15 +1069,12 @@ namespace CylaTec
 			foreach (Control control in parent.Controls)
 			{
 				string area = control is Button ? "Buttons" : control is TreeView ? "Lists" : control is TabPage ? "Tabs" : null;
-				if (area != null)
-				{
-					if (Setting(area + "Font") != "")
-						control.Font = (Font)FontText.ConvertFromInvariantString(Setting(area + "Font"));
-					if (Setting(area + "ForeColor") != "")
-						control.ForeColor = ColorTranslator.FromHtml(Setting(area + "ForeColor"));
-					if (Setting(area + "BackColor") != "")
-						control.BackColor = ColorTranslator.FromHtml(Setting(area + "BackColor"));
-				}
+				if (area != null && Setting(area + "Font") != "")
+					control.Font = (Font)FontText.ConvertFromInvariantString(Setting(area + "Font"));
+				if (area != null && Setting(area + "ForeColor") != "")
+					control.ForeColor = ColorTranslator.FromHtml(Setting(area + "ForeColor"));
+				if (area != null && Setting(area + "BackColor") != "")
+					control.BackColor = ColorTranslator.FromHtml(Setting(area + "BackColor"));
 				ApplyLook(control);
 			}
 		}
@@ -1101,9 +1089,6 @@ namespace CylaTec
 		#region "Commands"
 		private readonly Dictionary<string, string> LastAnswers = new Dictionary<string, string>();
 
-		/// <summary>
-		/// Types the text into the game client, followed by Enter.
-		/// </summary>
 		public void SendCommand(string text)
 		{
 			try
@@ -1163,9 +1148,7 @@ namespace CylaTec
 		#endregion
 
 		#region "Lists"
-		/// <summary>
-		/// Loads the four lists from data/ and fills the category trees.
-		/// </summary>
+		// Loads the four lists from data/ and fills the category trees.
 		public void LoadLists()
 		{
 			BuildItemsList = ReadList("Build.txt");
@@ -1302,9 +1285,7 @@ namespace CylaTec
 		#endregion
 
 		#region "Travel Map"
-		/// <summary>
-		/// Pixels a tile on the map, and the tile at its top left corner.
-		/// </summary>
+		// Pixels a tile on the map, and the tile at its top left corner
 		private int MapZoom = 2;
 		private Point MapOrigin;
 
@@ -1481,7 +1462,7 @@ namespace CylaTec
 				Say("No art for that ID.");
 				return;
 			}
-			Form viewer = new Form { Text = title + " " + answer, ClientSize = new Size(180, 120), FormBorderStyle = FormBorderStyle.FixedToolWindow, ShowInTaskbar = false };
+			Form viewer = new Form { Text = title + " " + answer, ClientSize = new Size(180, 120) };
 			Put(viewer, new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.CenterImage, Image = art }, 0, 0, 0, 0);
 			viewer.Show(this);
 		}
@@ -1565,9 +1546,6 @@ namespace CylaTec
 		#region "Patcher"
 		private bool LaunchAfterPatch;
 
-		/// <summary>
-		/// The files the patcher fetches for the checked AutoUpdate boxes.
-		/// </summary>
 		public static string[] PatchFiles(Func<string, bool> isChecked)
 		{
 			string[] keys = { "AutoUpdateTravelList", "AutoUpdateNPCList", "AutoUpdateItemList", "AutoUpdateBuildList", "AutoUpdateCore" };

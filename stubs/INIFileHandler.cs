@@ -22,9 +22,9 @@ namespace iniparser
 			for (int i = 0; i < lines.Count; i++)
 			{
 				string line = lines[i].Trim();
-				if (line.StartsWith("[") && line.EndsWith("]"))
-					current = line.Substring(1, line.Length - 2);
-				else if (current == section && line.Contains("=") && line.Substring(0, line.IndexOf('=')).Trim() == key)
+				if (line.StartsWith("["))
+					current = line.Trim('[', ']');
+				else if (current == section && line.Contains("=") && line.Split('=')[0].Trim() == key)
 					index = i;
 				if (current == section && line != "")
 					end = i + 1;

@@ -6,19 +6,16 @@ using Xunit;
 public class CommandTests
 {
 	[Fact]
-	public void Opens_with_its_ten_tabs()
-	{
-		using (Form1 form = Helpers.Open())
-			Assert.Equal("Admin Build Items Item Tweak NPC NPC Tweak GM Travel Tools Settings", string.Join(" ", form.Get<TabControl>("_TabControl1").TabPages.Cast<TabPage>().Select(page => page.Text)));
-	}
-
-	[Fact]
 	public void Buttons_and_quick_commands_type_into_the_client()
 	{
-		using (Form window = Helpers.Client())
-		using (Form1 form = Helpers.Open())
+		using (Form window = new Form { Text = "Ultima Online" })
+		using (Form1 form = Helpers.Open(0))
 		{
-			TextBox client = (TextBox)window.Controls[0];
+			TextBox client = new TextBox { Multiline = true, Dock = DockStyle.Fill };
+			window.Controls.Add(client);
+			window.Show();
+			Helpers.Pump();
+			Assert.Equal("Admin Build Items Item Tweak NPC NPC Tweak GM Travel Tools Settings", string.Join(" ", form.Get<TabControl>("_TabControl1").TabPages.Cast<TabPage>().Select(page => page.Text)));
 			form.Get<Button>("_KillPlayerBtn").PerformClick();
 			form.Get<ToolStripMenuItem>("_QC_TeleMenuItem").PerformClick();
 			form.Get<TabControl>("_TabControl1").SelectedIndex = 7;
@@ -32,9 +29,8 @@ public class CommandTests
 	[Fact]
 	public void A_placeholder_needs_a_selected_entry_and_a_client()
 	{
-		using (Form1 form = Helpers.Open())
+		using (Form1 form = Helpers.Open(1))
 		{
-			form.Get<TabControl>("_TabControl1").SelectedIndex = 1;
 			Assert.Equal(new[] { "Select an entry first." }, Helpers.Answer("", form.Get<Button>("_CreatePackBtn1").PerformClick));
 			Assert.Equal(new[] { "The client is not running." }, Helpers.Answer("", form.Get<ToolStripMenuItem>("_QC_SaveShardMenuItem").PerformClick));
 		}
@@ -43,7 +39,7 @@ public class CommandTests
 	[Fact]
 	public void Quick_commands_are_hidden_by_their_dialog_box_names()
 	{
-		using (Form1 form = Helpers.Open("QC_Goto=False", "QC_MDestroy=False", "QC_Destroy=False", "QC_LockdownItem=False"))
+		using (Form1 form = Helpers.Open(0, "QC_Goto=False", "QC_MDestroy=False", "QC_Destroy=False", "QC_LockdownItem=False"))
 		{
 			ToolStripItemCollection items = form.Get<ToolStripMenuItem>("_CommandsMenuItem").DropDownItems;
 			Assert.Equal(new[] { "Goto", "Destroy", "Destroy Multiple", "Lock Down" }, items.OfType<ToolStripMenuItem>().Where(item => !item.Available).Select(item => item.Text));

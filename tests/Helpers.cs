@@ -12,9 +12,9 @@ static class Helpers
 {
 	public static string Folder => Path.GetDirectoryName(typeof(Form1).Assembly.Location);
 
-	public static T Get<T>(this object owner, string field) => (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+	public static T Get<T>(this object owner, string field) => (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
-	public static object Call(this object owner, string method, params object[] args) => owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+	public static object Call(this object owner, string method, params object[] args) => owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
 
 	public static void Pump(int milliseconds = 100)
 	{
@@ -22,17 +22,18 @@ static class Helpers
 			Application.DoEvents();
 	}
 
-	// A new main window, with the given settings and nothing else in Settings.ini
-	public static Form1 Open(params string[] settings)
+	// The main window, shown on the given tab with only the given settings
+	public static Form1 Open(int tab, params string[] settings)
 	{
 		File.WriteAllLines(Path.Combine(Folder, "Settings.ini"), new[] { "[Settings]" }.Concat(settings));
 		Form1 form = new Form1();
 		form.Show();
+		form.Get<TabControl>("_TabControl1").SelectedIndex = tab;
 		Pump();
 		return form;
 	}
 
-	// Runs the action; each modal window it opens is recorded (title: message), its text box given the reply and closed with OK.
+	// Runs the action; each modal window it opens is recorded (its message or title), given the reply and closed with OK.
 	public static List<string> Answer(string reply, Action action)
 	{
 		List<string> seen = new List<string>();
@@ -43,8 +44,7 @@ static class Helpers
 			{
 				FieldInfo message = modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				seen.Add(message != null ? (string)message.GetValue(modal) : modal.Text);
-				TextBox box = Descendants(modal).OfType<TextBox>().FirstOrDefault();
-				if (box != null)
+				foreach (TextBox box in Descendants(modal).OfType<TextBox>())
 					box.Text = reply;
 				Descendants(modal).OfType<Button>().First(button => button.Text == "OK").PerformClick();
 			}
@@ -56,15 +56,4 @@ static class Helpers
 	}
 
 	public static IEnumerable<Control> Descendants(Control parent) => parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
-
-	// A window titled like the game client, whose text box takes what is typed
-	public static Form Client()
-	{
-		Form client = new Form { Text = "Ultima Online" };
-		TextBox box = new TextBox { Multiline = true, Dock = DockStyle.Fill };
-		client.Controls.Add(box);
-		client.Show();
-		Pump();
-		return client;
-	}
 }
