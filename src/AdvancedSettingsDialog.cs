@@ -363,7 +363,7 @@ namespace CylaTec
             _QuickCommandsTab = Page("Quick Commands");
             _UpdatesTab = Page("Updates");
             _StartupTab = Page("Startup");
-            _TableLayoutPanel1 = Put(this, new TableLayoutPanel { ColumnCount = 2 }, 276, 364, 158, 30);
+            _TableLayoutPanel1 = Table(this, 276, 364, 158, 30, 2, 1);
             _OK_Button = Put(_TableLayoutPanel1, new Button { DialogResult = DialogResult.OK }, 0, 0, 0, 0, "OK");
             _Cancel_Button = Put(_TableLayoutPanel1, new Button { DialogResult = DialogResult.Cancel }, 0, 0, 0, 0, "Cancel");
             _OK_Button.Click += OK_Button_Click;
@@ -386,7 +386,7 @@ namespace CylaTec
             _AutoComplete = Slot(_GroupBox1, new CheckBox(), "AutoComplete", "Complete names in searches", 186);
             _AnimateNPCs = Slot(_GroupBox1, new CheckBox { Checked = true }, "AnimateNPCs", "Animate NPC previews", 186);
             _TrackLocation = Slot(_GroupBox1, new CheckBox(), "TrackLocation", "Track the mouse on the map", 186);
-            _RetainInputChk = Slot(_GroupBox1, new CheckBox(), "RetainInputChk", "Remember command answers", 186);
+            _RetainInputChk = Slot(_GroupBox1, new CheckBox(), "RetainInputChk", "Remember answers", 186);
             _GroupBox9 = Group(_FontsTab, 6, 6, 410, 46, "");
             _Label9 = Put(_GroupBox9, new Label(), 6, 21, 60, 20, "Area");
             _FontAreaToModify = Put(_GroupBox9, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 70, 18, 150, 20);
@@ -462,7 +462,7 @@ namespace CylaTec
             _OpacityOnHover = Slot(_GroupBox3, new RadioButton(), "OpacityOnHover", "On hover");
             _OpacityOnFocus = Slot(_GroupBox3, new RadioButton(), "OpacityOnFocus", "On focus");
             _OpacityLevelGroup = Group(_OpacityTab, 6, 90, 410, 70, "Level");
-            _OpacitySelectedLevel = Put(_OpacityLevelGroup, new Label(), 354, 20, 50, 20, "");
+            _OpacitySelectedLevel = Put(_OpacityLevelGroup, new Label(), 180, 44, 50, 20, "");
             _OpacityLevel = Opt(_OpacityLevelGroup, new TrackBar { Minimum = 10, Maximum = 100, Value = 100, TickFrequency = 10 }, "OpacityLevel", null, 50, 18, 300);
             _Label1 = Put(_OpacityLevelGroup, new Label(), 6, 24, 40, 20, "10%");
             _Label2 = Put(_OpacityLevelGroup, new Label(), 354, 44, 50, 20, "100%");
@@ -480,7 +480,7 @@ namespace CylaTec
             _BalloonStyleTooltip.CheckedChanged += Display_Changed;
             _QuickCommandsGroup = Group(_QuickCommandsTab, 6, 6, 410, 304, "Quick commands");
             _Label18 = Put(_QuickCommandsGroup, new Label(), 6, 18, 398, 16, "Shown in the tray icon's Commands menu");
-            _TravelCommandsGroup = Group(_QuickCommandsGroup, 6, 38, 196, 112, "Travel");
+            _TravelCommandsGroup = Group(_QuickCommandsGroup, 6, 38, 198, 112, "Travel");
             _QC_Goto = QC(_TravelCommandsGroup, "QC_Goto", "Goto");
             _QC_Tele = QC(_TravelCommandsGroup, "QC_Tele", "Tele");
             _QC_MTele = QC(_TravelCommandsGroup, "QC_MTele", "Multi Tele");
@@ -489,23 +489,23 @@ namespace CylaTec
             _QC_Mark = QC(_TravelCommandsGroup, "QC_Mark", "Mark");
             _QC_Recall = QC(_TravelCommandsGroup, "QC_Recall", "Recall");
             _QC_SummonPlayer = QC(_TravelCommandsGroup, "QC_SummonPlayer", "Summon");
-            _MobileCommandsGroup = Group(_QuickCommandsGroup, 208, 38, 196, 88, "Mobiles");
+            _MobileCommandsGroup = Group(_QuickCommandsGroup, 206, 38, 198, 88, "Mobiles");
             _QC_GetInfo = QC(_MobileCommandsGroup, "QC_GetInfo", "Info");
             _QC_Kill = QC(_MobileCommandsGroup, "QC_Kill", "Kill");
             _QC_Ressurect = QC(_MobileCommandsGroup, "QC_Ressurect", "Resurrect");
             _QC_Jail = QC(_MobileCommandsGroup, "QC_Jail", "Jail");
             _QC_Hide = QC(_MobileCommandsGroup, "QC_Hide", "Hide");
             _QC_Kick = QC(_MobileCommandsGroup, "QC_Kick", "Kick");
-            _ItemCommandsGroup = Group(_QuickCommandsGroup, 6, 154, 196, 112, "Items");
+            _ItemCommandsGroup = Group(_QuickCommandsGroup, 6, 154, 198, 112, "Items");
             _QC_Destroy = QC(_ItemCommandsGroup, "QC_Destroy", "Destroy");
-            _QC_MDestroy = QC(_ItemCommandsGroup, "QC_MDestroy", "Destroy Multi");
-            _QC_LockRadius5 = QC(_ItemCommandsGroup, "QC_LockRadius5", "Lock Radius 5");
-            _QC_LockRadius10 = QC(_ItemCommandsGroup, "QC_LockRadius10", "Lock Radius 10");
+            _QC_MDestroy = QC(_ItemCommandsGroup, "QC_MDestroy", "MDestroy");
+            _QC_LockRadius5 = QC(_ItemCommandsGroup, "QC_LockRadius5", "Radius 5");
+            _QC_LockRadius10 = QC(_ItemCommandsGroup, "QC_LockRadius10", "Radius 10");
             _QC_ItemInfo = QC(_ItemCommandsGroup, "QC_ItemInfo", "Item Info");
             _QC_LockdownItem = QC(_ItemCommandsGroup, "QC_LockdownItem", "Lock Down");
             _QC_RoofCreator = QC(_ItemCommandsGroup, "QC_RoofCreator", "Roof Creator");
             _QC_PropEdit = QC(_ItemCommandsGroup, "QC_PropEdit", "Prop Edit");
-            _MiscCommandsGroup = Group(_QuickCommandsGroup, 208, 130, 196, 112, "Seer");
+            _MiscCommandsGroup = Group(_QuickCommandsGroup, 206, 130, 198, 112, "Seer");
             _QC_Nightsight = QC(_MiscCommandsGroup, "QC_Nightsight", "Nightsight");
             _QC_ConcealMe = QC(_MiscCommandsGroup, "QC_ConcealMe", "Conceal Me");
             _QC_RevealMe = QC(_MiscCommandsGroup, "QC_RevealMe", "Reveal Me");
@@ -555,7 +555,7 @@ namespace CylaTec
             return Put(parent, control, x, y, width, 20, text);
         }
 
-        private static T Slot<T>(Control parent, T control, string name, string text, int width = 92) where T : Control
+        private static T Slot<T>(Control parent, T control, string name, string text, int width = 90) where T : Control
         {
             control.Name = name;
             return Grid(parent, control, text, width, 20);

@@ -907,7 +907,7 @@ namespace CylaTec
 
 		private static GroupBox Group(Control parent, int x, int y, int width, int height, string text) => Put(parent, new GroupBox(), x, y, width, height, text);
 
-		private static TableLayoutPanel Table(Control parent, int x, int y, int width, int height, int columns, int rows)
+		internal static TableLayoutPanel Table(Control parent, int x, int y, int width, int height, int columns, int rows)
 		{
 			TableLayoutPanel table = Put(parent, new TableLayoutPanel { ColumnCount = columns, RowCount = rows }, x, y, width, height);
 			for (int i = 0; i < columns; i++)
