@@ -1307,7 +1307,10 @@ namespace CylaTec
 
 		private void ExpandMapBtn_Click(object sender, EventArgs e)
 		{
-			_GroupBox17.Dock = _GroupBox17.Dock == DockStyle.Fill ? DockStyle.None : DockStyle.Fill;
+			// Tag keeps the map's own place while it fills the tab
+			Rectangle place = _GroupBox17.Tag is Rectangle ? (Rectangle)_GroupBox17.Tag : _TravelTab.ClientRectangle;
+			_GroupBox17.Tag = _GroupBox17.Tag == null ? (object)_GroupBox17.Bounds : null;
+			_GroupBox17.Bounds = place;
 			_GroupBox17.BringToFront();
 			ShowMap();
 		}
