@@ -700,7 +700,8 @@ namespace CylaTec
 			_ListEditorBtn = Btn(_TableLayoutPanel3, "List Editor", ListEditorBtn_Click);
 			_AboutBtn = Btn(_TableLayoutPanel3, "About", About_Click);
 			_GroupBox22 = Group(_SettingsTab, 6, 126, 220, 49, "");
-			_AdvancedSettings = Btn(_GroupBox22, "Advanced Settings...", Preferences_Click);
+			_AdvancedSettings = Put(_GroupBox22, new Button(), 6, 18, 160, 24, "Advanced Settings...");
+			_AdvancedSettings.Click += Preferences_Click;
 			_GroupBox27 = Group(this, 0, 400, 600, 50, "");
 			_MainMenuBtn = Btn(_GroupBox27, "Menu", MainMenuBtn_Click);
 			_MainMenu_ContextMenu = new ContextMenuStrip(components);
