@@ -546,8 +546,6 @@ namespace CylaTec
             _AutoLaunchPatchClient = Opt(_GroupBox13, new RadioButton(), "AutoLaunchPatchClient", "Update, then the client", 20, 64, 200);
         }
 
-        private static GroupBox Group(Control parent, int x, int y, int width, int height, string text) => Put(parent, new GroupBox(), x, y, width, height, text);
-
         // A control saved under its own name
         private static T Opt<T>(Control parent, T control, string name, string text, int x, int y, int width) where T : Control
         {

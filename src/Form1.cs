@@ -906,7 +906,7 @@ namespace CylaTec
 
 		private TabPage Page(string text) => Put(_TabControl1, new TabPage(), 0, 0, 592, 374, text);
 
-		private static GroupBox Group(Control parent, int x, int y, int width, int height, string text) => Put(parent, new GroupBox(), x, y, width, height, text);
+		internal static GroupBox Group(Control parent, int x, int y, int width, int height, string text) => Put(parent, new GroupBox(), x, y, width, height, text);
 
 		internal static TableLayoutPanel Table(Control parent, int x, int y, int width, int height, int columns, int rows)
 		{
