@@ -1061,7 +1061,7 @@ namespace CylaTec
 				item.Available = Flag(item.Name, true);
 			ApplyLook(this);
 			SetAutoComplete();
-			_OpacityTimer.Start();
+			Opacity_Changed(this, EventArgs.Empty);
 		}
 
 		// Fonts and colours of the Buttons, Lists and Tabs areas.
@@ -1528,21 +1528,29 @@ namespace CylaTec
 			Save("OpacityLevel", level.ToString());
 			foreach (string mode in new[] { "OpacityDisabled", "OpacityEnabled", "OpacityOnHover", "OpacityOnFocus" })
 				Save(mode, (mode == (level == 100 ? "OpacityDisabled" : "OpacityEnabled")).ToString());
-			_OpacityTimer.Start();
+			Opacity_Changed(sender, e);
 		}
 
-		private void Opacity_Changed(object sender, EventArgs e) => _OpacityTimer.Start();
+		// The mode, and the level and fade times, read when they may change rather than on every tick
+		private string OpacityMode;
+		private int[] OpacityValues;
+
+		private void Opacity_Changed(object sender, EventArgs e)
+		{
+			OpacityMode = new[] { "OpacityEnabled", "OpacityOnHover", "OpacityOnFocus" }.FirstOrDefault(mode => Flag(mode));
+			OpacityValues = new[] { "OpacityLevel", "OpacityFadeInTimer", "OpacityFadeOutTimer" }.Select(key => int.Parse(Setting(key, key == "OpacityLevel" ? "100" : "0"))).ToArray();
+			_OpacityTimer.Start();
+		}
 
 		// Moves Opacity toward the level the mode asks for, in steps that take the fade time.
 		private void OpacityTimer_Tick(object sender, EventArgs e)
 		{
-			double level = int.Parse(Setting("OpacityLevel", "100")) / 100.0;
-			double target = Flag("OpacityEnabled") || Flag("OpacityOnHover") && !Bounds.Contains(MousePosition) || Flag("OpacityOnFocus") && ActiveForm != this ? level : 1;
-			int time = int.Parse(Setting(target < Opacity ? "OpacityFadeOutTimer" : "OpacityFadeInTimer", "0"));
+			double target = OpacityMode == "OpacityEnabled" || OpacityMode == "OpacityOnHover" && !Bounds.Contains(MousePosition) || OpacityMode == "OpacityOnFocus" && ActiveForm != this ? OpacityValues[0] / 100.0 : 1;
+			int time = OpacityValues[target < Opacity ? 2 : 1];
 			double step = time == 0 ? 1 : 1 / (time * 2.0);
 			Opacity = target > Opacity ? Math.Min(target, Opacity + step) : Math.Max(target, Opacity - step);
 			// OnHover keeps watching the mouse
-			if (Opacity == target && !Flag("OpacityOnHover"))
+			if (Opacity == target && OpacityMode != "OpacityOnHover")
 				_OpacityTimer.Stop();
 		}
 		#endregion
