@@ -1059,24 +1059,24 @@ namespace CylaTec
 			_ToolTip.IsBalloon = Flag("BalloonStyleTooltip");
 			foreach (ToolStripItem item in _CommandsMenuItem.DropDownItems)
 				item.Available = Flag(item.Name, true);
-			ApplyLook(this);
+			ApplyLook(this, new[] { "Buttons", "Lists", "Tabs" }.SelectMany(area => new[] { area + "Font", area + "ForeColor", area + "BackColor" }).ToDictionary(key => key, key => Setting(key)));
 			SetAutoComplete();
 			Opacity_Changed(this, EventArgs.Empty);
 		}
 
-		// Fonts and colours of the Buttons, Lists and Tabs areas.
-		private void ApplyLook(Control parent)
+		// Fonts and colours of the Buttons, Lists and Tabs areas, read once into look
+		private void ApplyLook(Control parent, Dictionary<string, string> look)
 		{
 			foreach (Control control in parent.Controls)
 			{
 				string area = control is Button ? "Buttons" : control is TreeView ? "Lists" : control is TabPage ? "Tabs" : null;
-				if (area != null && Setting(area + "Font") != "")
-					control.Font = (Font)FontText.ConvertFromInvariantString(Setting(area + "Font"));
-				if (area != null && Setting(area + "ForeColor") != "")
-					control.ForeColor = ColorTranslator.FromHtml(Setting(area + "ForeColor"));
-				if (area != null && Setting(area + "BackColor") != "")
-					control.BackColor = ColorTranslator.FromHtml(Setting(area + "BackColor"));
-				ApplyLook(control);
+				if (area != null && look[area + "Font"] != "")
+					control.Font = (Font)FontText.ConvertFromInvariantString(look[area + "Font"]);
+				if (area != null && look[area + "ForeColor"] != "")
+					control.ForeColor = ColorTranslator.FromHtml(look[area + "ForeColor"]);
+				if (area != null && look[area + "BackColor"] != "")
+					control.BackColor = ColorTranslator.FromHtml(look[area + "BackColor"]);
+				ApplyLook(control, look);
 			}
 		}
 
