@@ -822,12 +822,12 @@ namespace CylaTec
 		/// </summary>
 		public bool ClientCalibrated = false;
 		#endregion
-		#region "Directory/File Hanlding Props"
+		#region "Directory/File Handling Props"
 		/// <summary>
 		/// Starts as null because INIFileHandler is a reference type, so it must be assigned before
 		/// any settings are read or written, or the call will throw a NullReferenceException.
 		/// </summary>
-		public iniparser.INIFileHandler INIHandler = default(iniparser.INIFileHandler);
+		public INIFileHandler INIHandler;
 		#endregion
 		#region "Patcher Props"
 		/// <summary>
